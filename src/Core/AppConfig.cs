@@ -153,7 +153,7 @@ namespace FennoNex.Common.SOA.Core
             {
                 if (!string.IsNullOrEmpty(ConfigurationManager.AppSettings["DirectMode"]))
                 {
-                    if (ConfigurationManager.AppSettings["DirectMode"].ToLower() == "true") { return false; }
+                    if (ConfigurationManager.AppSettings["DirectMode"].ToLower() == "false") { return false; }
                 }
                 return true;
             }
