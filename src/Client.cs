@@ -1,5 +1,7 @@
+using System.Linq;
 using System.Web;
 using System.Net;
+using System.Net.Sockets;
 namespace FennoNex.Common.SOA
 {
     public class Client
@@ -9,11 +11,11 @@ namespace FennoNex.Common.SOA
             string tmpIP = string.Empty;
             try
             {
-                if (HttpContext.Current.Request.ServerVariables["HTTP_VIA"] != null)// using proxy
+                if (HttpContext.Current.Request.ServerVariables["HTTP_VIA"] != null && WSBase.InIPList(HttpContext.Current.Request.ServerVariables["REMOTE_ADDR"]))// using a proxy listed in IPList
                 {
-                    if (HttpContext.Current.Request.ServerVariables["HTTP_X_FORWARDED_FOR"] != null)// Return real client IP
+                    if (HttpContext.Current.Request.ServerVariables["HTTP_X_FORWARDED_FOR"] != null)// Return the address the proxy saw: the last one in the list
                     {
-                        tmpIP = HttpContext.Current.Request.ServerVariables["HTTP_X_FORWARDED_FOR"].ToString();// HTTP_X_FORWARDED_FOR
+                        tmpIP = HttpContext.Current.Request.ServerVariables["HTTP_X_FORWARDED_FOR"].ToString().Split(',').Last().Trim();// HTTP_X_FORWARDED_FOR
                     }
                     else if (HttpContext.Current.Request.ServerVariables[""] != null)
                     {
@@ -49,7 +51,7 @@ namespace FennoNex.Common.SOA
         {
             IPHostEntry ipHost = Dns.GetHostEntry(Dns.GetHostName());
 
-            return ipHost.AddressList[0].ToString();
+            return (ipHost.AddressList.FirstOrDefault(address => address.AddressFamily == AddressFamily.InterNetwork) ?? ipHost.AddressList[0]).ToString();
         }
     }
 }

@@ -45,7 +45,7 @@ namespace FennoNex.Common.SOA
 
                 //webservice调用IP控制
                 string clientIP = Client.GetClientIPAddress();
-                if (!string.IsNullOrEmpty(clientIP) && !string.IsNullOrEmpty(IPList) && IPList.IndexOf(clientIP) < 0)
+                if (!string.IsNullOrEmpty(clientIP) && !string.IsNullOrEmpty(IPList) && !InIPList(clientIP))
                 {
                     return FailResponse(null, FennoNex.Common.SOA.ResultCode.Fail, "999999", "权限不足");
                 }
@@ -54,7 +54,7 @@ namespace FennoNex.Common.SOA
 
                 string response = RequestDeal(requestXML);
 
-                if (!response.Contains("IP"))
+                if (!response.Contains("<IP>"))
                 {
                     response = response.Replace("</Response>", "<IP>" + Client.GetLocalIP() + "</IP></Response>");
                 }
@@ -74,7 +74,7 @@ namespace FennoNex.Common.SOA
             {
                 //webservice调用IP控制
                 string clientIP = Client.GetClientIPAddress();
-                if (!string.IsNullOrEmpty(clientIP) && !string.IsNullOrEmpty(IPList) && IPList.IndexOf(clientIP) < 0)
+                if (!string.IsNullOrEmpty(clientIP) && !string.IsNullOrEmpty(IPList) && !InIPList(clientIP))
                 {
                     return FailResponse(null, FennoNex.Common.SOA.ResultCode.Fail, "999999", "权限不足");
                 }
@@ -97,8 +97,17 @@ namespace FennoNex.Common.SOA
             }
             catch (Exception ex)
             {
-                return ex.ToString();
+                return FailResponse(null, FennoNex.Common.SOA.ResultCode.Fail, "999999", ex.Message);
             }
+        }
+
+        /// <summary>
+        /// Whether the address is one of IPList's entries (comma or semicolon separated); an empty
+        /// IPList lets every address in.
+        /// </summary>
+        internal static bool InIPList(string ip)
+        {
+            return string.IsNullOrEmpty(IPList) || IPList.Split(',', ';').Select(item => item.Trim()).Contains(ip);
         }
 
         private static string FailResponse(FennoNex.Common.SOA.ESB.Entity.Request request, FennoNex.Common.SOA.ResultCode resultcode, string resultno, string resultmsg)

@@ -32,6 +32,9 @@ namespace FennoNex.Common.SOA.Tests
             Assert.Equal("10.0.0.5", Caller.Call("Client", null, "10.0.0.5"));
             Assert.Equal("10.9.9.9", Caller.Call("Client", null, "127.0.0.1", new[] { "Via", "1.1 proxy" }, new[] { "X-Forwarded-For", "10.9.9.9" }));
             Assert.Equal("10.0.0.5", Caller.Call("Client", null, "10.0.0.5", new[] { "X-Forwarded-For", "10.9.9.9" }));
+            // Forwarded addresses count only from a proxy in IPList, and the proxy's own is the last one.
+            Assert.Equal("10.9.9.9", Caller.Call("Client", null, "10.9.9.9", new[] { "Via", "1.1 proxy" }, new[] { "X-Forwarded-For", "127.0.0.1" }));
+            Assert.Equal("10.9.9.9", Caller.Call("Client", null, "127.0.0.1", new[] { "Via", "1.1 proxy" }, new[] { "X-Forwarded-For", "10.0.0.5, 10.9.9.9" }));
             Assert.Equal("", Client.GetClientIPAddress());
         }
 

@@ -88,10 +88,14 @@ namespace FennoNex.Common.SOA.Tests
             string[] forwardedFor = { "X-Forwarded-For", "10.9.9.9" };
             foreach (string method in new[] { "Request", "CommRequest" })
             {
-                Response response = Answer(Caller.Call(method, requestXML, "127.0.0.1", via, forwardedFor));
-                Assert.Equal(ResultCode.Fail, response.Header.ResultCode);
-                Assert.Equal("999999", response.Header.ResultNo);
-                Assert.Equal("权限不足", response.Header.ResultMsg);
+                // 27.0.0.1 is part of 127.0.0.1 in the list's text, but not one of its entries.
+                foreach (string answer in new[] { Caller.Call(method, requestXML, "127.0.0.1", via, forwardedFor), Caller.Call(method, requestXML, "27.0.0.1") })
+                {
+                    Response response = Answer(answer);
+                    Assert.Equal(ResultCode.Fail, response.Header.ResultCode);
+                    Assert.Equal("999999", response.Header.ResultNo);
+                    Assert.Equal("权限不足", response.Header.ResultMsg);
+                }
             }
         }
 
@@ -106,7 +110,7 @@ namespace FennoNex.Common.SOA.Tests
         }
 
         [Fact]
-        public void CommRequest_AnswersOtherTypeAndUnreadableTextWithFail()
+        public void CommRequest_AnswersOtherTypeUnreadableTextAndMissingTypeWithFail()
         {
             Response response = Answer(new TestService().CommRequest(RequestXML("ESBJBZ0002")));
             Assert.Equal(ResultCode.Fail, response.Header.ResultCode);
@@ -116,6 +120,10 @@ namespace FennoNex.Common.SOA.Tests
             Assert.Equal(ResultCode.Fail, response.Header.ResultCode);
             Assert.Equal("999999", response.Header.ResultNo);
             Assert.Equal("request字段不规范", response.Header.ResultMsg);
+
+            response = Answer(new TestService().CommRequest(RequestXML(null)));
+            Assert.Equal(ResultCode.Fail, response.Header.ResultCode);
+            Assert.Equal("999999", response.Header.ResultNo);
         }
     }
 }
