@@ -45,7 +45,7 @@ namespace FennoNex.Common.SOA
 
                 //webservice调用IP控制
                 string clientIP = Client.GetClientIPAddress();
-                if (!string.IsNullOrEmpty(clientIP) && !string.IsNullOrEmpty(IPList) && !InIPList(clientIP))
+                if (!string.IsNullOrEmpty(clientIP) && !InIPList(clientIP))
                 {
                     return FailResponse(null, FennoNex.Common.SOA.ResultCode.Fail, "999999", "权限不足");
                 }
@@ -74,7 +74,7 @@ namespace FennoNex.Common.SOA
             {
                 //webservice调用IP控制
                 string clientIP = Client.GetClientIPAddress();
-                if (!string.IsNullOrEmpty(clientIP) && !string.IsNullOrEmpty(IPList) && !InIPList(clientIP))
+                if (!string.IsNullOrEmpty(clientIP) && !InIPList(clientIP))
                 {
                     return FailResponse(null, FennoNex.Common.SOA.ResultCode.Fail, "999999", "权限不足");
                 }
