@@ -15,15 +15,15 @@ namespace FennoNex.Common.SOA
                 {
                     if (HttpContext.Current.Request.ServerVariables["HTTP_X_FORWARDED_FOR"] != null)// Return the address the proxy saw: the last one in the list
                     {
-                        tmpIP = HttpContext.Current.Request.ServerVariables["HTTP_X_FORWARDED_FOR"].ToString().Split(',').Last().Trim();// HTTP_X_FORWARDED_FOR
+                        tmpIP = HttpContext.Current.Request.ServerVariables["HTTP_X_FORWARDED_FOR"].Split(',').Last().Trim();// HTTP_X_FORWARDED_FOR
                     }
                     else if (HttpContext.Current.Request.ServerVariables[""] != null)
                     {
-                        tmpIP = HttpContext.Current.Request.ServerVariables[""].ToString();
+                        tmpIP = HttpContext.Current.Request.ServerVariables[""];
                     }
                     else if (HttpContext.Current.Request.ServerVariables["REMOTE_ADDR"] != null)
                     {
-                        tmpIP = HttpContext.Current.Request.ServerVariables["REMOTE_ADDR"].ToString();//REMOTE_ADDR
+                        tmpIP = HttpContext.Current.Request.ServerVariables["REMOTE_ADDR"];//REMOTE_ADDR
                     }
                     else
                     {
@@ -32,7 +32,7 @@ namespace FennoNex.Common.SOA
                 }
                 else if (HttpContext.Current.Request.ServerVariables["REMOTE_ADDR"] != null)
                 {
-                    tmpIP = HttpContext.Current.Request.ServerVariables["REMOTE_ADDR"].ToString();//REMOTE_ADDR
+                    tmpIP = HttpContext.Current.Request.ServerVariables["REMOTE_ADDR"];//REMOTE_ADDR
                 }
                 else
                 {

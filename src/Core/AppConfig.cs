@@ -14,9 +14,9 @@ namespace FennoNex.Common.SOA.Core
         private static string refreshInterval;
         private static string userID;
         private static string ipList;
-        private static string esbUrl = default(string);
-        private static string localIP = default(string);
-        private static string appName = default(string);
+        private static string esbUrl;
+        private static string localIP;
+        private static string appName;
 
         /// <summary>
         /// IM检测时间间隔（秒）

@@ -105,11 +105,11 @@ namespace FennoNex.Common.SOA.Entity
                 object[] attributes = member.GetCustomAttributes(typeof(ValidationAttribute), true);
                 foreach (object attribute in attributes)
                 {
-                    if (attribute is ValidationAttribute)
+                    if (attribute is ValidationAttribute validation)
                     {
-                        if (!((ValidationAttribute)attribute).IsValid(method(member, obj)))
+                        if (!validation.IsValid(method(member, obj)))
                         {
-                            return string.Format("Error:{0},Message:{1}", ((ValidationAttribute)attribute).ErrorID.ToString(), ((ValidationAttribute)attribute).Message);
+                            return string.Format("Error:{0},Message:{1}", validation.ErrorID, validation.Message);
                         }
                     }
                 }
