@@ -31,7 +31,7 @@ namespace FennoNex.Common.SOA
                     IPList = AppConfig.IPList;
                 }
             }
-            catch (System.Exception)
+            catch (Exception)
             {
             }
         }
@@ -47,7 +47,7 @@ namespace FennoNex.Common.SOA
                 string clientIP = Client.GetClientIPAddress();
                 if (!string.IsNullOrEmpty(clientIP) && !InIPList(clientIP))
                 {
-                    return FailResponse(null, FennoNex.Common.SOA.ResultCode.Fail, "999999", "权限不足");
+                    return FailResponse(null, ResultCode.Fail, "999999", "权限不足");
                 }
 
                 if (classname == "FennoNex.Common.SOA.WS.FennoNexWebService" || AppConfig.UserID == "18600") { return RequestDeal(requestXML); }
@@ -63,7 +63,7 @@ namespace FennoNex.Common.SOA
             }
             catch (Exception ex)
             {
-                return FailResponse(null, FennoNex.Common.SOA.ResultCode.Fail, "999999", ex.Message);
+                return FailResponse(null, ResultCode.Fail, "999999", ex.Message);
             }
         }
 
@@ -76,13 +76,13 @@ namespace FennoNex.Common.SOA
                 string clientIP = Client.GetClientIPAddress();
                 if (!string.IsNullOrEmpty(clientIP) && !InIPList(clientIP))
                 {
-                    return FailResponse(null, FennoNex.Common.SOA.ResultCode.Fail, "999999", "权限不足");
+                    return FailResponse(null, ResultCode.Fail, "999999", "权限不足");
                 }
 
                 FennoNex.Common.SOA.ESB.Entity.Request request = (FennoNex.Common.SOA.ESB.Entity.Request)XMLSerializer.DeSerialize(requestXML, typeof(FennoNex.Common.SOA.ESB.Entity.Request)); //请求转换
                 if (request == null)
                 {
-                    return FailResponse(null, FennoNex.Common.SOA.ResultCode.Fail, "999999", "request字段不规范");
+                    return FailResponse(null, ResultCode.Fail, "999999", "request字段不规范");
                 }
                 FennoNex.Common.SOA.ESB.Entity.Response response = new FennoNex.Common.SOA.ESB.Entity.Response();
                 response.Header = new ResponseHead();
@@ -90,14 +90,14 @@ namespace FennoNex.Common.SOA
 
                 if (request.Header.RequestType.EndsWith("JBZ0001"))
                 {
-                    response.Header.ResultCode = FennoNex.Common.SOA.ResultCode.Success;
-                    response.Header.Timestamp = System.DateTime.Now.ToString("HH:mm:ss fff");
+                    response.Header.ResultCode = ResultCode.Success;
+                    response.Header.Timestamp = DateTime.Now.ToString("HH:mm:ss fff");
                 }
                 return XMLSerializer.Serialize(response, typeof(FennoNex.Common.SOA.ESB.Entity.Response));
             }
             catch (Exception ex)
             {
-                return FailResponse(null, FennoNex.Common.SOA.ResultCode.Fail, "999999", ex.Message);
+                return FailResponse(null, ResultCode.Fail, "999999", ex.Message);
             }
         }
 
@@ -110,7 +110,7 @@ namespace FennoNex.Common.SOA
             return string.IsNullOrEmpty(IPList) || IPList.Split(',', ';').Select(item => item.Trim()).Contains(ip);
         }
 
-        private static string FailResponse(FennoNex.Common.SOA.ESB.Entity.Request request, FennoNex.Common.SOA.ResultCode resultcode, string resultno, string resultmsg)
+        private static string FailResponse(FennoNex.Common.SOA.ESB.Entity.Request request, ResultCode resultcode, string resultno, string resultmsg)
         {
             try
             {
