@@ -19,10 +19,10 @@ namespace FennoNex.Common.SOA.ESB.Entity
             this.SubSystemID = subSystemId;
             this.WebServiceName = webserviceName;
             this.RequestType = requestType;
-            int ClientId;
-            if (int.TryParse(clientSubSystemId, out ClientId))
+            int clientId;
+            if (int.TryParse(clientSubSystemId, out clientId))
             {
-                this.ClientSubSystemID = ClientId;
+                this.ClientSubSystemID = clientId;
             }
         }
 
